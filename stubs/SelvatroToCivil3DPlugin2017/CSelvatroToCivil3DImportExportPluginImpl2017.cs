@@ -88,10 +88,6 @@ namespace SelvatroToCivil3DPlugin2017
         public void Polyline_GetPoint(Int32 hSession, Int64 handle, Int32 point_id, Boolean is3d, out Double n, out Double e, out Double h, out Double bulge)
         {
             Entity polyline = Get(hSession, handle, EntityKind.Polyline);
-            if (is3d != polyline.Is3d)
-            {
-                throw new ArgumentException(handle + " is no " + (is3d ? "3D" : "2D") + " polyline");
-            }
             Read(polyline.Vertices[point_id], out n, out e, out h);
             bulge = polyline.Vertices[point_id].Bulge;
         }
